@@ -21,9 +21,7 @@ namespace Crestron.Logos.SplusObjects
 
         public static implicit operator CrestronString(string s)
         {
-            var result = new CrestronString(CrestronStringEncoding.eEncodingASCII, int.MaxValue, null);
-            result.UpdateValue(s ?? "");
-            return result;
+            return new CrestronString(CrestronStringEncoding.eEncodingASCII, int.MaxValue, null) { text = s ?? "" };
         }
 
         public static bool operator ==(CrestronString a, CrestronString b) { return a?.ToString() == b?.ToString(); }
