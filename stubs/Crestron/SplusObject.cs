@@ -63,11 +63,18 @@ namespace Crestron.Logos.SplusObjects
 
         protected int Mod(int a, int b) { return a % b; }
 
-        /// <summary>Runs fn once on a timer thread after the given hundredths of a second.</summary>
+        /// <summary>
+        /// Runs fn once on a timer thread after the given hundredths of a second; a wait of that name
+        /// still pending is not restarted (CancelWait first to restart it).
+        /// </summary>
         protected void CreateWait(string name, int hundredths, WaitFunction fn)
         {
             var wait = new Wait(this, name);
-            lock (waits) waits[name] = wait;
+            lock (waits)
+            {
+                if (waits.ContainsKey(name)) return;
+                waits[name] = wait;
+            }
             wait.Timer = new Timer(_ => { if (!wait.Cancelled) fn(wait); }, null, hundredths * 10, Timeout.Infinite);
         }
 
