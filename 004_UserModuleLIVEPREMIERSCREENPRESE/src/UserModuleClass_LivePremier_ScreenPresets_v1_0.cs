@@ -203,7 +203,7 @@ namespace UserModule_LIVEPREMIER_SCREENPRESETS_V1_0
                 __context__.SourceCodeLine = 179;
                 // The screen/aux flag is taken from the first path element, for example "S4" or
                 // "A2". The preview/program choice is made by matching the layer letter in the
-                // second element against the current T-bar mapping.
+                // second element against the current T-bar mapping of that screen or aux.
                 ISSCREEN = (ushort) ( Functions.Find( "S" , RESP.dataElts[ 0 ] ) ) ; 
                 __context__.SourceCodeLine = 181;
                 // The device reports isNotModified, so the value is inverted here: a true reply
@@ -217,7 +217,7 @@ namespace UserModule_LIVEPREMIER_SCREENPRESETS_V1_0
                     __context__.SourceCodeLine = 186;
                     // If the layer letter matches neither PREVIEW nor PROGRAM, the reply changes
                     // nothing.
-                    if ( Functions.TestForTrue  ( ( Functions.Find( SCREENTBARPOSITIONLIST [ INDEX ] . PREVIEW , RESP.dataElts[ 1 ] ))  ) ) 
+                    if ( Functions.TestForTrue  ( ( Functions.Find( ( ISSCREEN != 0 ? SCREENTBARPOSITIONLIST : AUXTBARPOSITIONLIST ) [ INDEX ] . PREVIEW , RESP.dataElts[ 1 ] ))  ) ) 
                         {
                         __context__.SourceCodeLine = 189;
                         if ( Functions.TestForTrue  ( ( ISSCREEN)  ) ) 
@@ -237,7 +237,7 @@ namespace UserModule_LIVEPREMIER_SCREENPRESETS_V1_0
                     else 
                         {
                         __context__.SourceCodeLine = 194;
-                        if ( Functions.TestForTrue  ( ( Functions.Find( SCREENTBARPOSITIONLIST [ INDEX ] . PROGRAM , RESP.dataElts[ 1 ] ))  ) ) 
+                        if ( Functions.TestForTrue  ( ( Functions.Find( ( ISSCREEN != 0 ? SCREENTBARPOSITIONLIST : AUXTBARPOSITIONLIST ) [ INDEX ] . PROGRAM , RESP.dataElts[ 1 ] ))  ) ) 
                             {
                             __context__.SourceCodeLine = 197;
                             if ( Functions.TestForTrue  ( ( ISSCREEN)  ) ) 
