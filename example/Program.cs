@@ -11,7 +11,12 @@ namespace Example
             string address = args.Length > 0 ? args[0] : "127.0.0.1";
             int port = args.Length > 1 ? int.Parse(args[1]) : 10606;
             var host = new Host(args.Length > 2 ? args[2] : "S1");
-            AnalogwayInterface.connect(address, port);
+            try { AnalogwayInterface.connect(address, port); }
+            catch (System.Net.Sockets.SocketException e)
+            {
+                Console.WriteLine("Cannot reach the switcher at " + address + ":" + port + ": " + e.Message);
+                Environment.Exit(1);
+            }
             string line;
             while ((line = Console.ReadLine()) != null)
             {
@@ -21,9 +26,9 @@ namespace Example
                     string output = host.Execute(line);
                     if (output != null) Console.WriteLine(output);
                 }
-                catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+                catch (Exception e)
                 {
-                    Console.WriteLine(e.Message);
+                    Console.WriteLine((e.InnerException ?? e).Message);
                 }
             }
         }

@@ -32,12 +32,12 @@ namespace Crestron.Logos.SplusObjects
 
     public class StringOutput : CrestronString
     {
-        public StringOutput(uint join, SplusObject owner) : base(CrestronStringEncoding.eEncodingASCII, 255, owner) { }
+        public StringOutput(uint join, SplusObject owner) : base(CrestronStringEncoding.eEncodingASCII, int.MaxValue, owner) { }
     }
 
     public class StringParameter : CrestronString
     {
-        public StringParameter(uint join, SplusObject owner) : base(CrestronStringEncoding.eEncodingASCII, 255, owner) { }
+        public StringParameter(uint join, SplusObject owner) : base(CrestronStringEncoding.eEncodingASCII, int.MaxValue, owner) { }
     }
 
     /// <summary>A serial input: the host's UpdateValue fires the OnSerialChange handlers.</summary>

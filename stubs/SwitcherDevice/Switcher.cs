@@ -64,7 +64,14 @@ namespace SwitcherDevice
 
         void Handle(string line, StreamWriter writer)
         {
-            var message = (JObject)Parse(line);
+            JObject message;
+            try { message = Parse(line) as JObject; }
+            catch (JsonException) { message = null; }
+            if (message == null || message["path"] == null)
+            {
+                Console.WriteLine("unreadable message " + line);
+                return;
+            }
             string path = (string)message["path"];
             if ((string)message["op"] == "get")
             {
