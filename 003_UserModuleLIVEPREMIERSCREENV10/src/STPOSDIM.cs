@@ -15,21 +15,21 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
     public class STPOSDIM : Crestron.Logos.SplusObjects.SplusStructureBase
     {
         /// <summary>
-        /// Fields 0 to 3 hold the preview layer and 4 to 7 the program layer, each as 16-bit signed
-        /// values.
+        /// Fields 0 to 3 hold the preview layer and 4 to 7 the program layer: sizes as 16-bit unsigned
+        /// values, positions as 16-bit signed values.
         /// </summary>
         [Crestron.Logos.SplusObjects.SplusStructAttribute(0, false, false)]
-            public short PRVWIDTH;
+            public ushort PRVWIDTH;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(1, false, false)]
-            public short PRVHEIGHT;
+            public ushort PRVHEIGHT;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(2, false, false)]
             public short PRVTOP;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(3, false, false)]
             public short PRVLEFT;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(4, false, false)]
-            public short PRGWIDTH;
+            public ushort PRGWIDTH;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(5, false, false)]
-            public short PRGHEIGHT;
+            public ushort PRGHEIGHT;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(6, false, false)]
             public short PRGTOP;
         [Crestron.Logos.SplusObjects.SplusStructAttribute(7, false, false)]

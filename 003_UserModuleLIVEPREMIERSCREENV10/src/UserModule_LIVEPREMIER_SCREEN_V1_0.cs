@@ -1025,9 +1025,9 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
                 if ( Functions.TestForTrue  ( ( PREV )  ) ) 
                     { 
                     __context__.SourceCodeLine = 505;
-                    POSDIMLIST[ INDEX ].PRVWIDTH = (short) ( JSONPOS . value . props . sizeH ) ; 
+                    POSDIMLIST[ INDEX ].PRVWIDTH = (ushort) ( JSONPOS . value . props . sizeH ) ; 
                     __context__.SourceCodeLine = 506;
-                    POSDIMLIST[ INDEX ].PRVHEIGHT = (short) ( JSONPOS . value . props . sizeV ) ; 
+                    POSDIMLIST[ INDEX ].PRVHEIGHT = (ushort) ( JSONPOS . value . props . sizeV ) ; 
                     __context__.SourceCodeLine = 507;
                     POSDIMLIST[ INDEX ].PRVTOP = (short) ( JSONPOS . value . props . posV ) ; 
                     __context__.SourceCodeLine = 508;
@@ -1072,9 +1072,9 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
                 else 
                     { 
                     __context__.SourceCodeLine = 530;
-                    POSDIMLIST[ INDEX ].PRGWIDTH = (short) ( JSONPOS . value . props . sizeH ) ; 
+                    POSDIMLIST[ INDEX ].PRGWIDTH = (ushort) ( JSONPOS . value . props . sizeH ) ; 
                     __context__.SourceCodeLine = 531;
-                    POSDIMLIST[ INDEX ].PRGHEIGHT = (short) ( JSONPOS . value . props . sizeV ) ; 
+                    POSDIMLIST[ INDEX ].PRGHEIGHT = (ushort) ( JSONPOS . value . props . sizeV ) ; 
                     __context__.SourceCodeLine = 532;
                     POSDIMLIST[ INDEX ].PRGTOP = (short) ( JSONPOS . value . props . posV ) ; 
                     __context__.SourceCodeLine = 533;
@@ -1128,7 +1128,7 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
                     if ( Functions.TestForTrue  ( ( Functions.Find( "sizeH" , RESP.frame ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 553;
-                        POSDIMLIST[ INDEX ].PRVWIDTH = (short) ( I ) ; 
+                        POSDIMLIST[ INDEX ].PRVWIDTH = (ushort) ( I ) ; 
                         __context__.SourceCodeLine = 554;
                         PRVWIDTH_FB [ INDEX]  .Value = (ushort) ( I ) ; 
                         __context__.SourceCodeLine = 555;
@@ -1143,7 +1143,7 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
                         if ( Functions.TestForTrue  ( ( Functions.Find( "sizeV" , RESP.frame ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 560;
-                            POSDIMLIST[ INDEX ].PRVHEIGHT = (short) ( I ) ; 
+                            POSDIMLIST[ INDEX ].PRVHEIGHT = (ushort) ( I ) ; 
                             __context__.SourceCodeLine = 561;
                             PRVHEIGHT_FB [ INDEX]  .Value = (ushort) ( I ) ; 
                             __context__.SourceCodeLine = 562;
@@ -1195,7 +1195,7 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
                     if ( Functions.TestForTrue  ( ( Functions.Find( "sizeH" , RESP.frame ))  ) ) 
                         { 
                         __context__.SourceCodeLine = 582;
-                        POSDIMLIST[ INDEX ].PRGWIDTH = (short) ( I ) ; 
+                        POSDIMLIST[ INDEX ].PRGWIDTH = (ushort) ( I ) ; 
                         __context__.SourceCodeLine = 583;
                         PRGWIDTH_FB [ INDEX]  .Value = (ushort) ( I ) ; 
                         __context__.SourceCodeLine = 584;
@@ -1210,7 +1210,7 @@ namespace UserModule_LIVEPREMIER_SCREEN_V1_0
                         if ( Functions.TestForTrue  ( ( Functions.Find( "sizeV" , RESP.frame ))  ) ) 
                             { 
                             __context__.SourceCodeLine = 589;
-                            POSDIMLIST[ INDEX ].PRGHEIGHT = (short) ( I ) ; 
+                            POSDIMLIST[ INDEX ].PRGHEIGHT = (ushort) ( I ) ; 
                             __context__.SourceCodeLine = 590;
                             PRGHEIGHT_FB [ INDEX]  .Value = (ushort) ( I ) ; 
                             __context__.SourceCodeLine = 591;

@@ -101,7 +101,7 @@ namespace SwitcherDevice
             }
         }
 
-        /// <summary>Stores value at path and sends the replace to every client.</summary>
+        /// <summary>Stores value at path and notifies every client.</summary>
         public void Set(string path, JToken value)
         {
             lock (state)
@@ -114,6 +114,17 @@ namespace SwitcherDevice
                     node = child;
                 }
                 node[keys[keys.Length - 1]] = value.DeepClone();
+            }
+            Notify(path, value);
+        }
+
+        /// <summary>Sends the replace to every client, one per property when value is an object, as the switcher reports changes.</summary>
+        void Notify(string path, JToken value)
+        {
+            if (value is JObject node && node.HasValues)
+            {
+                foreach (JProperty property in node.Properties()) Notify(path + "/" + property.Name, property.Value);
+                return;
             }
             var replace = new JObject { ["op"] = "replace", ["path"] = path, ["value"] = value };
             List<StreamWriter> targets;
