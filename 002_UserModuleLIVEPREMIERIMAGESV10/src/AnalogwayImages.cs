@@ -361,7 +361,7 @@ namespace UserModule_LIVEPREMIER_IMAGES_V1_0
             
             
             __context__.SourceCodeLine = 189;
-            Functions.Random (  (ushort) ( 20 ), (ushort)( 200 )) ; 
+            Functions.Delay (  (int) ( Functions.Random (  (ushort) ( 20 ), (ushort)( 200 )) ) ) ; 
             
             __context__.SourceCodeLine = 191;
             ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
